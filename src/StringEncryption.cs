@@ -14,16 +14,18 @@ namespace Security.Encryption
             //Generate hash key
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
             byte[] keyHash = md5.ComputeHash(Encoding.ASCII.GetBytes(key));
+            md5.Dispose();
             md5 = null;
 
             //Create object
-            TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
+            using TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
             tripleDes.Key = keyHash;
             tripleDes.Mode = CipherMode.ECB;
 
             //Encrypt data
             byte[] plainData = Encoding.ASCII.GetBytes(original);
-            string encryptedData = Convert.ToBase64String(tripleDes.CreateEncryptor().TransformFinalBlock(plainData, 0, plainData.Length));
+            using ICryptoTransform encryptor = tripleDes.CreateEncryptor();
+            string encryptedData = Convert.ToBase64String(encryptor.TransformFinalBlock(plainData, 0, plainData.Length));
 
             //Outputs
             return encryptedData;
@@ -40,16 +42,18 @@ namespace Security.Encryption
             //Generate hash key
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
             byte[] keyHash = md5.ComputeHash(Encoding.ASCII.GetBytes(key));
+            md5.Dispose();
             md5 = null;
 
             //Create object
-            TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
+            using TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
             tripleDes.Key = keyHash;
             tripleDes.Mode = CipherMode.ECB;
 
             //Decrypt data
             byte[] encryptedData= Convert.FromBase64String(encrypted);
-            string plainData = Encoding.ASCII.GetString(tripleDes.CreateDecryptor().TransformFinalBlock(encryptedData, 0, encryptedData.Length));
+            using ICryptoTransform decryptor = tripleDes.CreateDecryptor();
+            string plainData = Encoding.ASCII.GetString(decryptor.TransformFinalBlock(encryptedData, 0, encryptedData.Length));
 
             //Outputs
             return plainData;
